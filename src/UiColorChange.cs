@@ -36,8 +36,8 @@ public class UiColorChange : MonoBehaviour
 
         
         // changeAmount runs 0 to 1 at three units per second, so a full fade takes about a third
-        // of a second; at 1 the original colour shows, at 0 TargetColor.
-        var newColour = Color.Lerp(TargetColor,_originalColor,changeAmount);
+        // of a second; at 0 the original colour shows, at 1 TargetColor.
+        var newColour = Color.Lerp(_originalColor,TargetColor,changeAmount);
         _renderer.material.SetColor("_EmissionColor", newColour*.5f);
      
         
