@@ -35,6 +35,8 @@ public class VRUIBehaviour : MonoBehaviour
             
           
 
+            foreach (var i in Ui)
+                i.GetComponent<UiColorChange>().isPointed = false;
             // Every object within two units that carries a collider needs a UiColorChange, or this
             // line throws.
             hit.collider.gameObject.GetComponent<UiColorChange>().isPointed = true;
